@@ -40,16 +40,16 @@ public static class Extensions {
         // A negative width or one wider than the rect throws. Width 0 or the full width gives an
         // empty part.
         if(edge < rect.Min.X || edge > rect.Max.X) { throw new InvalidOperationException(); }
-        floatRect rect1 = new() {
+        floatRect left = new() {
             Min = rect.TL,
             Max = new(edge, rect.B),
         };
-        floatRect rect2 = new() {
+        floatRect right = new() {
             Min = new(edge, rect.T),
             Max = rect.BR,
         };
 
-        return (rect1, rect2);  
+        return (left, right);  
     }
 
     #region XPathNodeIterator 拓展方法
